@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Shapes
+{
+    public partial class App : Application
+    {
+    }
+}
