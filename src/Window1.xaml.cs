@@ -21,11 +21,9 @@ namespace Shapes
         {
             ModelUIElement3D cube = sender as ModelUIElement3D;
             // Clicks do nothing unless the cube's transform is a group.
-            if (cube.Transform is Transform3DGroup)
+            if (cube.Transform is Transform3DGroup transformGroup)
             {
-                RotateTransform3D rotateTransform = null;
-                Transform3DGroup transformGroup = cube.Transform as Transform3DGroup;
-                rotateTransform = TryFindChild<RotateTransform3D>(transformGroup);
+                RotateTransform3D rotateTransform = TryFindChild<RotateTransform3D>(transformGroup);
                 if (rotateTransform != null)
                 {
                     // The start is fixed at 0, so a click during a spin restarts it from 0. The
