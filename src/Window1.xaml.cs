@@ -43,9 +43,9 @@ namespace Shapes
         {
             foreach (DependencyObject child in parent.Children)
             {
-                if (child is T)
+                if (child is T match)
                 {
-                    return child as T;
+                    return match;
                 }
             }
             return null;
